@@ -34,9 +34,10 @@ public static class Program {
 				shown.Remove(o);
 			}
 			foreach (GameObject o in GameObject.scene) {
+				string state = State(o);
 				AudioSource source = o.GetComponent<AudioSource>();
-				if (shown.GetValueOrDefault(o) != State(o)) {
-					Console.WriteLine(shown[o] = State(o));
+				if (shown.GetValueOrDefault(o) != state) {
+					Console.WriteLine(shown[o] = state);
 				}
 				if (source != null && source.played != null) {
 					Console.WriteLine(o + " plays " + source.played);
