@@ -54,12 +54,14 @@ public static class Program {
 		}
 	}
 
-	// Solid when x > 0, with blank art and sounds.
+	// Solid when x >= 5, seen when x > 5; blank art and sounds.
 	static T Make<T> (string name, float x) where T : MonoBehaviour, new() {
 		GameObject o = new GameObject(name);
 		o.transform.position = new Vector3(x, 0, 0);
-		if (x > 0) {
+		if (x > 5) {
 			o.AddComponent<Renderer>();
+		}
+		if (x >= 5) {
 			o.AddComponent<Collider>();
 		}
 		T script = o.AddComponent<T>();

@@ -81,6 +81,7 @@ public class Player : MonoBehaviour
 			 RaycastHit[] DesiredObj = Physics.SphereCastAll(transform.position, sphereRadius, RayCastDir,3, 1);
 			foreach (RaycastHit hit in DesiredObj) 
 			{
+				if (hit.collider.renderer == null) continue;
 				hit.collider.gameObject.renderer.material.shader = Outlineshader;
 				hit.collider.gameObject.renderer.material.SetColor("_OutlineColor", outlineColor);
 			}
@@ -92,6 +93,7 @@ public class Player : MonoBehaviour
 			Debug.Log("Removing outline SHADER!");
 			foreach (RaycastHit hit in havetodeletethis) 
 			{
+				if (hit.collider.renderer == null) continue;
 				StartCoroutine(FadeColor(hit.collider.gameObject.renderer.material));
 				hit.collider.gameObject.renderer.material.shader = DifuseShader;
 			}

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only what the game's scripts and its host call.
+// A plain stand-in for Unity: only what the game's scripts and its host call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -93,7 +93,6 @@ public static class Engine {
 		Application.level = null;
 		Application.quit = false;
 	}
-	// input: keys down, "-" and a key up, "mouse0" or "mouse1".
 	public static void Frame (string[] input) {
 		Input.keys = input;
 		Coroutine[] running = GameObject.scene.SelectMany(o => o.routines).ToArray();
@@ -180,7 +179,6 @@ public struct RaycastHit {
 }
 
 public static class Physics {
-	// Every collider within radius of origin.
 	public static RaycastHit[] SphereCastAll (Vector3 origin, float radius, Vector3 direction, float maxDistance, int layerMask) {
 		return GameObject.scene.Select(o => o.GetComponent<Collider>()).Where(c => c != null && Distance(c.transform.position, origin) <= radius).Select(c => new RaycastHit { collider = c }).ToArray();
 	}
