@@ -18,7 +18,7 @@ public class Player : MonoBehaviour
 	public float sphereRadius = 1.5f;
 	private float walkTime = 0.5f;
 
-	float myTestTime = 3.0f;
+	float removeTime = 3.0f;
 
 	public AudioSource LeaveSound;
 	public AudioSource walkingsource;
@@ -31,12 +31,12 @@ public class Player : MonoBehaviour
 
 	void Update()
 	{
-		myTestTime -= Time.deltaTime;
+		removeTime -= Time.deltaTime;
 		walkTime -= Time.deltaTime;
 		Color outlineColor = new Color(1f, 1.0f, 1.0f, 1.0f);
 
 
-		RaycastHit[] havetodeletethis = Physics.SphereCastAll(transform.position, sphereRadiusRemove, RayCastDir,3, 1);
+		RaycastHit[] removeHits = Physics.SphereCastAll(transform.position, sphereRadiusRemove, RayCastDir,3, 1);
 
 
 
@@ -78,20 +78,20 @@ public class Player : MonoBehaviour
 
 		if(Input.GetMouseButtonDown(0))
 		{
-			 RaycastHit[] DesiredObj = Physics.SphereCastAll(transform.position, sphereRadius, RayCastDir,3, 1);
-			foreach (RaycastHit hit in DesiredObj) 
+			 RaycastHit[] outlineHits = Physics.SphereCastAll(transform.position, sphereRadius, RayCastDir,3, 1);
+			foreach (RaycastHit hit in outlineHits) 
 			{
 				if (hit.collider.renderer == null) continue;
 				hit.collider.gameObject.renderer.material.shader = Outlineshader;
 				hit.collider.gameObject.renderer.material.SetColor("_OutlineColor", outlineColor);
 			}
 		}
-		if (myTestTime <= 0.0f) 
+		if (removeTime <= 0.0f) 
 		{
 			
-			myTestTime = 1.5f;
+			removeTime = 1.5f;
 			Debug.Log("Removing outline SHADER!");
-			foreach (RaycastHit hit in havetodeletethis) 
+			foreach (RaycastHit hit in removeHits) 
 			{
 				if (hit.collider.renderer == null) continue;
 				StartCoroutine(FadeColor(hit.collider.gameObject.renderer.material));
