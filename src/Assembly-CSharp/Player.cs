@@ -33,7 +33,7 @@ public class Player : MonoBehaviour
 	{
 		removeTime -= Time.deltaTime;
 		walkTime -= Time.deltaTime;
-		Color outlineColor = new Color(1f, 1.0f, 1.0f, 1.0f);
+		Color outlineColor = Color.white;
 
 
 		RaycastHit[] removeHits = Physics.SphereCastAll(transform.position, sphereRadiusRemove, RayCastDir,3, 1);
@@ -49,7 +49,7 @@ public class Player : MonoBehaviour
 		}
 		if (!walkingsource.isPlaying && WalkingState == true && walkTime <= 0f) { //have to have the sound in a 0.5sec waiting time
 			walkTime = 0.5f;
-			SoundIND = UnityEngine.Random.Range(1,5);
+			SoundIND = Random.Range(1,5);
 			switch(SoundIND) {
 			case 1:
 				walkingsource.PlayOneShot(walksound1);
